@@ -67,6 +67,10 @@ namespace OCWinner2012 {
     public static int GVal_ENV_GraphHist = 100;
     public static decimal GVal_ENV_StartDollar = 0;
     public static string GVal_ENV_HelpFile = "";
+    public static string GVal_ENV_URL_Activate = CNST_URL_ACTIVATE;
+    public static string GVal_ENV_URL_Update = CNST_URL_UPDATE;
+    public static string GVal_ENV_URL_AdvertExist = CNST_URL_ADVERT_EXIST;
+    public static string GVal_ENV_URL_AdvertFwdPage = CNST_URL_ADVERT_FWDPAGE;
 
 
     // ----------------------
@@ -243,7 +247,7 @@ namespace OCWinner2012 {
       int ret = 0;
 
       try {
-        string Url = CNST_URL_ACTIVATE + "?";
+        string Url = GVal_ENV_URL_Activate + "?";
         Url += "kid=" + KeyID;
         Url += "&mc=" + MACAddress;
         Url += "&aid=" + AuthenticationID;
@@ -274,7 +278,7 @@ namespace OCWinner2012 {
         }
         ret = Guid.NewGuid().ToString();
 
-        string Url = CNST_URL_ACTIVATE + "?";
+        string Url = GVal_ENV_URL_Activate + "?";
         Url += "kid=" + akd.KeyID;
         Url += "&mc=" + akd.MACAddress;
         Url += "&aid=" + ret;
@@ -603,7 +607,7 @@ namespace OCWinner2012 {
         /*----------------------------*/
         /*  広告有無フラグを読み込む  */
         /*----------------------------*/
-        string ChkURL = CNST_URL_ADVERT_EXIST;
+        string ChkURL = GVal_ENV_URL_AdvertExist;
 
         if (IsAdvert(ChkURL)) {
           wfrm = new FormADV();
@@ -616,7 +620,7 @@ namespace OCWinner2012 {
           if (SVal_AdvWin_Width > 0 && SVal_AdvWin_Height > 0) {
             wfrm.Size = new System.Drawing.Size(SVal_AdvWin_Width, SVal_AdvWin_Height);
           }
-          wfrm.FirstURL = CNST_URL_ADVERT_FWDPAGE;
+          wfrm.FirstURL = GVal_ENV_URL_AdvertFwdPage;
 
           wfrm.Show();
           for (int i = 0; i < 50; i++) {
@@ -1159,7 +1163,7 @@ namespace OCWinner2012 {
 
       try {
         DialogResult result;
-        string Url = CNST_URL_UPDATE + "/ver.txt";
+        string Url = GVal_ENV_URL_Update + "/ver.txt";
         string rstr = GetServerRequestFirstLine(Url);
         if (rstr == null) {
           return -1;
@@ -1181,7 +1185,7 @@ namespace OCWinner2012 {
           return 0;
         }
 
-        string DownloadURL = CNST_URL_UPDATE + "/" + OCWinner2012.CNST_UPDATER_FNAME;
+        string DownloadURL = GVal_ENV_URL_Update + "/" + OCWinner2012.CNST_UPDATER_FNAME;
         if (DownloadServerRequest(DownloadURL, OCWinner2012.CNST_UPDATER_FNAME) != 1) {
 
           Msg = GetSysMsg(MSGNUM_ERR_DOWNLOAD_FAIL);
@@ -1450,6 +1454,7 @@ namespace OCWinner2012 {
         if (!ReadAppKeyFile()) {
           return;
         }
+        FormLogo.ShowSplashChangeLogo();
 
         // OCWinnerが最新か確認
         if (ChkUpdate() == 1) {
@@ -1696,6 +1701,18 @@ namespace OCWinner2012 {
           case "HelpFile":
             GVal_ENV_HelpFile = items[1].Trim();
             break;
+          case "ActivateURL":
+            GVal_ENV_URL_Activate = items[1].Trim();
+            break;
+          case "UpdateURL":
+            GVal_ENV_URL_Update = items[1].Trim();
+            break;
+          case "AdvertExistURL":
+            GVal_ENV_URL_AdvertExist = items[1].Trim();
+            break;
+          case "AdvertPageURL":
+            GVal_ENV_URL_AdvertFwdPage = items[1].Trim();
+            break;
           }
         }
       }
@@ -1733,6 +1750,10 @@ namespace OCWinner2012 {
         sw.WriteLine("GraphHist,{0}", GVal_ENV_GraphHist);
         sw.WriteLine("Balance,{0}", balance);
         sw.WriteLine("HelpFile,{0}", GVal_ENV_HelpFile);
+        sw.WriteLine("ActivateURL,{0}", GVal_ENV_URL_Activate);
+        sw.WriteLine("UpdateURL,{0}", GVal_ENV_URL_Update);
+        sw.WriteLine("AdvertExistURL,{0}", GVal_ENV_URL_AdvertExist);
+        sw.WriteLine("AdvertPageURL,{0}", GVal_ENV_URL_AdvertFwdPage);
       }
       catch (System.Exception e) {
         WriteLog(String.Format("SaveEnvFile():{0}", e.Message));
