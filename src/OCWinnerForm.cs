@@ -3301,6 +3301,8 @@ namespace OCWinner2012
                     return false;
                 }
                 SetInitValues();
+                numericUpDown_StartDoll.ReadOnly = false;
+                numericUpDown_StartDoll.InterceptArrowKeys = true;
                 reader = new StreamReader(sDataFileName, Encoding.Default);
                 int lineNo = 1;
                 string line;

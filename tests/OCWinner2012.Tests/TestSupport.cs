@@ -170,10 +170,12 @@ namespace OCWinner2012.Tests
         }
 
         /// <summary>
-        /// Runs act and answers every dialog it opens: a message box with the button named, a
-        /// password dialog with the password given. Returns the texts of the message boxes.
+        /// Runs act and answers every dialog it opens: a message box with the button named (or the
+        /// first of "OK|No" that it has), a
+        /// password dialog with the password given, a file dialog with the file name given.
+        /// Returns the texts of the message boxes.
         /// </summary>
-        public static List<string> Answer(string button, Action act, string password = "")
+        public static List<string> Answer(string button, Action act, string password = "", string fileName = null)
         {
             List<string> seen = new List<string>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
@@ -187,11 +189,17 @@ namespace OCWinner2012.Tests
                         Get<TextBox>(open, "textBox_Password").Text = password;
                         Get<Button>(open, "button_password_OK").PerformClick();
                     }
+                    else if (open.GetType().Name == "DialogForm" && fileName != null)
+                    {
+                        Label caption = AllControls(open).OfType<Label>().First(l => l.Text == "File name:");
+                        AllControls(open).OfType<ComboBox>().First(c => c.Top <= caption.Bottom && c.Bottom >= caption.Top).Text = fileName;
+                        AllControls(open).OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+                    }
                     else if (open.GetType().Name == "MessageBoxForm")
                     {
                         FieldInfo text = open.GetType().GetField("msgbox_text", All);
                         seen.Add(text != null ? (string)text.GetValue(open) : open.Text);
-                        Button pick = AllControls(open).OfType<Button>().First(b => b.Text.Replace("&", "") == button);
+                        Button pick = AllControls(open).OfType<Button>().First(b => button.Split('|').Contains(b.Text.Replace("&", "")));
                         pick.PerformClick();
                     }
                 }
