@@ -514,7 +514,7 @@ namespace OCWinner2012
                     jdc.CreatorType = OCWinner2012.GVal_AppKeyData.AuthenticationID;
                 }
 
-                EncryptData = OCWinner2012.GetCryptData(jdc, "<SP_FILE_KEY>");
+                EncryptData = OCWinner2012.GetCryptData(jdc, OCWinner2012.CNST_DES_KEY);
                 if (EncryptData == null)
                 {
                     String smsg = OCWinner2012.GetSysMsg(OCWinner2012.MSGNUM_SPE_MSG_CANTWRITE_SPFILE);
@@ -534,7 +534,7 @@ namespace OCWinner2012
                 DecryptData = OCWinner2012.LoadFromBinaryFile(fileName);
 
                 /* Decrypt は、ファイルをキーで複合化して ByteArray を Object に戻して返す */
-                object loadobj = OCWinner2012.GetDecryptData(DecryptData, "<SP_FILE_KEY>");
+                object loadobj = OCWinner2012.GetDecryptData(DecryptData, OCWinner2012.CNST_DES_KEY);
                 tjdc = (OCWinner2012.JudgmentDataClass)loadobj;
                 if (tjdc.MagicKey != "MagicKey1234")
                 {
