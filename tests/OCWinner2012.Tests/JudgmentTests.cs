@@ -103,6 +103,20 @@ namespace OCWinner2012.Tests
         }
 
         [Fact]
+        public void TheSplashShowsTheEditionLogoUntilTheMainFormIsBuilt()
+        {
+            TestSupport.PassedKey(2);
+            FormLogo.ShowSplashWindow();
+            FormLogo splash = Application.OpenForms.OfType<FormLogo>().Single();
+            System.Drawing.Image loading = splash.BackgroundImage;
+            FormLogo.ShowSplashChangeLogo();
+            Assert.NotSame(loading, splash.BackgroundImage);
+            OCWinnerForm form = TestSupport.NewMainForm();
+            Assert.Empty(Application.OpenForms.OfType<FormLogo>());
+            form.Dispose();
+        }
+
+        [Fact]
         public void AClickOnTheChartOpensThePayoutBoardFilledFromTheSession()
         {
             TestSupport.PassedKey(1);

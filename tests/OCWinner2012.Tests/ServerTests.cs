@@ -45,6 +45,19 @@ namespace OCWinner2012.Tests
         }
 
         [Fact]
+        public void EveryTwentyNinthJudgmentOfAPaidEnglishKeyAsksTheServerAgain()
+        {
+            TestSupport.PassedKey(1);
+            File.WriteAllText(OCW.CNST_FILE_KEY, "this is no key");
+            OCWinnerForm form = TestSupport.NewMainForm();
+            TestSupport.SetStatic(typeof(OCWinnerForm), "SVal_JudgementButtonCounter", 28);
+            var shown = TestSupport.Answer("OK", () => JudgmentTests.PlayRound(form, 99.50m));
+            Assert.Equal(new[] { OCW.GetSysMsg(OCW.MSGNUM_MSG_AID_RETURNED) }, shown);
+            Assert.True(form.IsDisposed);
+            Assert.False(File.Exists(OCW.CNST_FILE_KEY));
+        }
+
+        [Fact]
         public void UpdateIsOfferedOnlyForANewerVersionAndDownloadsTheServedUpdater()
         {
             TestSupport.PassedKey(1);
