@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
@@ -125,7 +124,7 @@ namespace OCWinner2012.Tests
             PlayRound(form, 100.70m, bg: 2);
 
             Chart chart = TestSupport.Get<Chart>(form, "chart_PORates");
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(chart, new object[] { System.EventArgs.Empty });
+            TestSupport.Raise(chart, "OnClick", System.EventArgs.Empty);
             Form_PORates_Boad board = Application.OpenForms.OfType<Form_PORates_Boad>().Single();
             Application.DoEvents();
             Chart rates = TestSupport.Get<Chart>(board, "chart_PORatesView");

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using OCW = OCWinner2012.OCWinner2012;
@@ -116,7 +115,7 @@ namespace OCWinner2012.Tests
             OCWinnerForm form = TestSupport.NewMainForm();
             FormSPEditor editor = OpenEditor(form);
             ComboBox priority = TestSupport.Get<ComboBox>(editor, "comboBox_SPE_Priority");
-            typeof(Control).GetMethod("OnMouseEnter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(priority, new object[] { System.EventArgs.Empty });
+            TestSupport.Raise(priority, "OnMouseEnter", System.EventArgs.Empty);
             Assert.Equal(OCW.GetSysMsg(OCW.MSGNUM_TT_Priority_RA), TestSupport.Get<ToolStripStatusLabel>(editor, "toolStripStatusLabel_SPE").Text);
             Type(editor, "textBox_SPE_FileName", Path.GetFullPath("typo.sp").Replace('/', '\\'));
             Type(editor, "textBox_SPE_EditPassword", "one");

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
@@ -171,13 +170,12 @@ namespace OCWinner2012.Tests
             File.WriteAllText("help.sh", "#!/bin/sh\necho opened >> opened.txt\n");
             Process.Start("chmod", "+x help.sh").WaitForExit();
             OCW.GVal_ENV_HelpFile = "help.sh";
-            MethodInfo keyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
 
             OCWinnerForm form = TestSupport.NewMainForm();
-            keyDown.Invoke(form, new object[] { new KeyEventArgs(Keys.F1) });
+            TestSupport.Raise(form, "OnKeyDown", new KeyEventArgs(Keys.F1));
             FormSPEditor editor = new FormSPEditor();
             editor.Show();
-            keyDown.Invoke(editor, new object[] { new KeyEventArgs(Keys.F1) });
+            TestSupport.Raise(editor, "OnKeyDown", new KeyEventArgs(Keys.F1));
             for (int i = 0; i < 50 && (!File.Exists("opened.txt") || File.ReadAllLines("opened.txt").Length < 2); i++)
             {
                 System.Threading.Thread.Sleep(100);

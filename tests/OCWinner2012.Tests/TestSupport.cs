@@ -163,6 +163,12 @@ namespace OCWinner2012.Tests
             return target.GetType().GetMethod(name, All).Invoke(target, args);
         }
 
+        /// <summary>Raises a control's event as Windows does, through its protected OnXxx method.</summary>
+        public static void Raise(Control control, string onMethod, EventArgs args)
+        {
+            typeof(Control).GetMethod(onMethod, All).Invoke(control, new object[] { args });
+        }
+
         public static void Click(object form, string buttonName)
         {
             Get<Button>(form, buttonName).PerformClick();
