@@ -2212,8 +2212,8 @@ namespace OCWinner2012
                 }
                 // A round cannot lose more than it bet (lines × bet × spins). Example: 20 × 0.01 ×
                 // 10 = 2.00, so a drop from 100.00 to 97.50 is rejected and the balance field is
-                // reset to 100.00.
-                if (prevBalance - newBalance > GVal_NowAllBetMoney * GVal_NowSpinCount)
+                // reset to 100.00. Both sides are compared to the cent.
+                if (Math.Round(prevBalance - newBalance, 2) > Math.Round(GVal_NowAllBetMoney * GVal_NowSpinCount, 2))
                 {
                     msg = GetSysMsg(OCWinner2012.MSGNUM_MSGBOX_BETOVER);
                     MessageBox.Show(msg, "OCWinner 2012", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

@@ -63,6 +63,14 @@ namespace OCWinner2012.Tests
             Assert.Equal(new[] { OCW.GetSysMsg(OCW.MSGNUM_MSGBOX_BETOVER) }, shown);
             Assert.Equal(100m, TestSupport.Get<NumericUpDown>(form, "numericUpDown_Balance").Value);
             Assert.Equal("", Shown(form, "textBox_PayoutRate_Curr"));
+
+            // A loss of exactly the bet (20 x 0.01 x 10 = 2.00) is recorded, a cent more is not.
+            TestSupport.Get<NumericUpDown>(form, "numericUpDown_StartDoll").Value = 16.37m;
+            Assert.Empty(TestSupport.Answer("OK", () => PlayRound(form, 14.37m)));
+            Assert.Equal("0", Shown(form, "textBox_PayoutRate_Curr"));
+            shown = TestSupport.Answer("OK", () => PlayRound(form, 12.36m));
+            Assert.Equal(new[] { OCW.GetSysMsg(OCW.MSGNUM_MSGBOX_BETOVER) }, shown);
+            Assert.Equal(14.37m, TestSupport.Get<NumericUpDown>(form, "numericUpDown_Balance").Value);
             form.Dispose();
         }
 
