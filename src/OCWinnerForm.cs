@@ -2990,10 +2990,9 @@ namespace OCWinner2012
                     }
                     else if (judgCode >= 4)
                     {
-                        // This reads the previous round's code. The warm-up branches above already
-                        // return for JudgIndex 0 whenever FirstNeedSpin is positive, so an index
-                        // of at least 1 is expected here.
-                        if (JudgCode_List[JudgIndex - 1] >= 4)
+                        // This reads the previous round's code. A pattern with FirstNeedSpin 0
+                        // reaches here on the first round, which has no previous code.
+                        if (JudgIndex > 0 && JudgCode_List[JudgIndex - 1] >= 4)
                         {
                             PVal_JudgMessage = GetSysMsg(OCWinner2012.MSGNUM_JUDGE_MSG_MAYNEED_STOP);
                         }
@@ -3015,7 +3014,7 @@ namespace OCWinner2012
                         PVal_JudgMessage = GetSysMsg(OCWinner2012.MSGNUM_JUDGE_MSG_STOP_PLAY);
                         judgCode = 6;
                     }
-                    else if (judgCode >= 3 && JudgCode_List[JudgIndex - 1] >= 3)
+                    else if (judgCode >= 3 && JudgIndex > 0 && JudgCode_List[JudgIndex - 1] >= 3)
                     {
                         PVal_JudgMessage = GetSysMsg(OCWinner2012.MSGNUM_JUDGE_MSG_MAYNEED_STOP);
                     }

@@ -52,6 +52,15 @@ namespace OCWinner2012.Tests
             Assert.Equal("10", Shown(form, "textBox_AvgHit_Total"));
             Assert.Equal("0.6", Shown(form, "textBox_PrizeHit_Total"));
             form.Dispose();
+
+            // A pattern that grades from the first spin grades the first round too.
+            form = TestSupport.NewMainForm();
+            OCW.JudgmentDataClass pattern = TestSupport.GetStatic<OCW.JudgmentDataClass>(typeof(OCWinnerForm), "GVal_JudgData");
+            pattern.FirstNeedSpin = 0;
+            pattern.PORatesBorder = 50;
+            PlayRound(form, 99.50m);
+            Assert.Equal(OCW.GetSysMsg(OCW.MSGNUM_JUDGE_POOR), Shown(form, "textBox_JDGComment").Trim());
+            form.Dispose();
         }
 
         [Fact]
