@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
+using System.Runtime.Serialization;
 
 
 namespace OCWinner2012 {
@@ -263,6 +264,21 @@ namespace OCWinner2012 {
       public JudgmentDataClass(String key, String password) {
         _magic_key = key;
         _read_password = password;
+      }
+    }
+
+    /// <summary>
+    /// 暗号ファイルから戻す型を、このアプリのデータクラスに限る
+    /// </summary>
+    private class DataClassBinder : SerializationBinder {
+      public override Type BindToType(String assemblyName, String typeName) {
+        if (typeName == typeof(AppKeyDataClass).FullName) {
+          return typeof(AppKeyDataClass);
+        }
+        if (typeName == typeof(JudgmentDataClass).FullName) {
+          return typeof(JudgmentDataClass);
+        }
+        throw new SerializationException(typeName);
       }
     }
   }

@@ -1989,6 +1989,7 @@ namespace OCWinner2012 {
         /* バイナリ⇒オブジェクト変換        */
         /*----------------------------------*/
         BinaryFormatter bf = new BinaryFormatter();
+        bf.Binder = new DataClassBinder();
         mStream = new MemoryStream();
         mStream.Write(clearBuf, 0, clearBuf.Length);
         mStream.Position = 0;
