@@ -215,7 +215,7 @@ namespace OCWinner2012
             }
             catch (Exception ex)
             {
-                OCWinner2012.WriteLog(String.Format("FormSPEditor()", ex.Message));
+                OCWinner2012.WriteLog(String.Format("FormSPEditor():{0}", ex.Message));
             }
         }
 
@@ -241,7 +241,7 @@ namespace OCWinner2012
             }
             catch (Exception ex)
             {
-                OCWinner2012.WriteLog(String.Format("Set_SPE_PriorityListBox()", ex.Message));
+                OCWinner2012.WriteLog(String.Format("Set_SPE_PriorityListBox():{0}", ex.Message));
             }
         }
 
@@ -270,7 +270,7 @@ namespace OCWinner2012
             }
             catch (Exception ex)
             {
-                OCWinner2012.WriteLog(String.Format("Set_SPE_SpinModeListBox()", ex.Message));
+                OCWinner2012.WriteLog(String.Format("Set_SPE_SpinModeListBox():{0}", ex.Message));
             }
         }
 
@@ -293,7 +293,7 @@ namespace OCWinner2012
             }
             catch (Exception ex)
             {
-                OCWinner2012.WriteLog(String.Format("Set_SPE_EnableAndDisableListBox()", ex.Message));
+                OCWinner2012.WriteLog(String.Format("Set_SPE_EnableAndDisableListBox():{0}", ex.Message));
             }
         }
 
@@ -344,7 +344,7 @@ namespace OCWinner2012
             }
             catch (Exception ex)
             {
-                OCWinner2012.WriteLog(String.Format("SetDefaultValues()", ex.Message));
+                OCWinner2012.WriteLog(String.Format("SetDefaultValues():{0}", ex.Message));
             }
         }
 
@@ -460,7 +460,7 @@ namespace OCWinner2012
             }
             catch (Exception ex)
             {
-                OCWinner2012.WriteLog(String.Format("button_SPE_OpenFile_Click()", ex.Message));
+                OCWinner2012.WriteLog(String.Format("button_SPE_OpenFile_Click():{0}", ex.Message));
             }
             finally
             {
@@ -480,7 +480,7 @@ namespace OCWinner2012
             }
             catch (Exception ex)
             {
-                OCWinner2012.WriteLog(String.Format("button_SPE_CANCEL_Click()", ex.Message));
+                OCWinner2012.WriteLog(String.Format("button_SPE_CANCEL_Click():{0}", ex.Message));
             }
         }
 
@@ -668,7 +668,7 @@ namespace OCWinner2012
             }
             catch (Exception ex)
             {
-                OCWinner2012.WriteLog(String.Format("button_SPE_OK_Click()", ex.Message));
+                OCWinner2012.WriteLog(String.Format("button_SPE_OK_Click():{0}", ex.Message));
             }
             finally
             {
@@ -684,7 +684,7 @@ namespace OCWinner2012
             }
             catch (Exception ex)
             {
-                OCWinner2012.WriteLog(String.Format("Erase_StatusBar_MouseLeave()", ex.Message));
+                OCWinner2012.WriteLog(String.Format("Erase_StatusBar_MouseLeave():{0}", ex.Message));
             }
         }
 
@@ -702,7 +702,7 @@ namespace OCWinner2012
             }
             catch (Exception ex)
             {
-                OCWinner2012.WriteLog(String.Format("comboBox_SPE_Priority_MouseEnter()", ex.Message));
+                OCWinner2012.WriteLog(String.Format("comboBox_SPE_Priority_MouseEnter():{0}", ex.Message));
             }
         }
 
@@ -721,7 +721,7 @@ namespace OCWinner2012
             }
             catch (Exception ex)
             {
-                OCWinner2012.WriteLog(String.Format("comboBox_SPE_Priority_MouseEnter()", ex.Message));
+                OCWinner2012.WriteLog(String.Format("comboBox_SPE_Priority_MouseEnter():{0}", ex.Message));
             }
         }
 
@@ -738,7 +738,7 @@ namespace OCWinner2012
             }
             catch (Exception ex)
             {
-                OCWinner2012.WriteLog(String.Format("comboBox_DisablAndEnable_StatusHelp()", ex.Message));
+                OCWinner2012.WriteLog(String.Format("comboBox_DisablAndEnable_StatusHelp():{0}", ex.Message));
             }
         }
 

@@ -365,7 +365,7 @@ namespace OCWinner2012 {
         }
       }
       catch (System.Exception e) {
-        WriteLog(String.Format("GetServerRequestFirstLine()", e.Message));
+        WriteLog(String.Format("GetServerRequestFirstLine():{0}", e.Message));
       }
       return ret;
     }
@@ -401,7 +401,7 @@ namespace OCWinner2012 {
         }
       }
       catch (System.Exception e) {
-        WriteLog(String.Format("GetServerRequestAdverExistInfo()", e.Message));
+        WriteLog(String.Format("GetServerRequestAdverExistInfo():{0}", e.Message));
         ret = false;
       }
       return ret;
@@ -450,7 +450,7 @@ namespace OCWinner2012 {
         hwResponse = null;
       }
       catch (System.Exception e) {
-        WriteLog(String.Format("GetServerRequest()", e.Message));
+        WriteLog(String.Format("GetServerRequest():{0}", e.Message));
         ret = null;
       }
       finally {
@@ -534,7 +534,7 @@ namespace OCWinner2012 {
 
       }
       catch (System.Exception e) {
-        WriteLog(String.Format("DownloadServerRequest()", e.Message));
+        WriteLog(String.Format("DownloadServerRequest():{0}", e.Message));
         ret = -1;
       }
       finally {
@@ -584,7 +584,7 @@ namespace OCWinner2012 {
         }
       }
       catch (System.Exception e) {
-        WriteLog(String.Format("IsAdvert()", e.Message));
+        WriteLog(String.Format("IsAdvert():{0}", e.Message));
         ret = false;
       }
       return ret;
@@ -631,7 +631,7 @@ namespace OCWinner2012 {
         }
       }
       catch (System.Exception e) {
-        WriteLog(String.Format("PutAdvertisement()", e.Message));
+        WriteLog(String.Format("PutAdvertisement():{0}", e.Message));
       }
       return ret;
     }
@@ -658,7 +658,7 @@ namespace OCWinner2012 {
         }
       }
       catch (System.Exception e) {
-        WriteLog(String.Format("GetMACAddress()", e.Message));
+        WriteLog(String.Format("GetMACAddress():{0}", e.Message));
       }
       finally {
         adapters = null;
@@ -1114,7 +1114,7 @@ namespace OCWinner2012 {
         ret = 1;
       }
       catch (System.Exception e) {
-        WriteLog(String.Format("UpdateOCWinnerEXE()", e.Message));
+        WriteLog(String.Format("UpdateOCWinnerEXE():{0}", e.Message));
         ret = -1;
       }
       finally {
@@ -1198,7 +1198,7 @@ namespace OCWinner2012 {
         return 1;
       }
       catch (System.Exception e) {
-        WriteLog(String.Format("ChkUpdate()", e.Message));
+        WriteLog(String.Format("ChkUpdate():{0}", e.Message));
         ret = -1;
       }
       return ret;
@@ -1378,7 +1378,7 @@ namespace OCWinner2012 {
         sMsgList = new string[MSGNUM_MAX_COUNT];
       }
       catch (System.Exception e) {
-        WriteLog(String.Format("InitSysMsgCodeVal()", e.Message));
+        WriteLog(String.Format("InitSysMsgCodeVal():{0}", e.Message));
       }
     }
 
@@ -1394,7 +1394,7 @@ namespace OCWinner2012 {
         ret = sMsgList[msgnum];
       }
       catch (System.Exception e) {
-        WriteLog(String.Format("GetSysMsg()", e.Message));
+        WriteLog(String.Format("GetSysMsg():{0}", e.Message));
       }
 
       return ret;
@@ -1490,7 +1490,7 @@ namespace OCWinner2012 {
         Application.Run(new OCWinnerForm());
       }
       catch (System.Exception e) {
-        WriteLog(String.Format("Main()", e.Message));
+        WriteLog(String.Format("Main():{0}", e.Message));
       }
     }
 
