@@ -458,15 +458,19 @@ namespace OCWinner2012 {
           PostData = null;
         }
         if (hwrStream != null) {
+          hwrStream.Close();
           hwrStream = null;
         }
         if (hwResponse != null) {
+          hwResponse.Close();
           hwResponse = null;
         }
         if (resStream != null) {
+          resStream.Close();
           resStream = null;
         }
         if (sr != null) {
+          sr.Close();
           sr = null;
         }
       }
@@ -542,18 +546,23 @@ namespace OCWinner2012 {
           PostData = null;
         }
         if (hwrStream != null) {
+          hwrStream.Close();
           hwrStream = null;
         }
         if (hwResponse != null) {
+          hwResponse.Close();
           hwResponse = null;
         }
         if (resStream != null) {
+          resStream.Close();
           resStream = null;
         }
         if (br != null) {
+          br.Close();
           br = null;
         }
         if (nf != null) {
+          nf.Close();
           nf = null;
         }
         if (b != null) {
