@@ -1766,6 +1766,7 @@ namespace OCWinner2012 {
       }
       catch (System.Exception e) {
         WriteLog(String.Format("SaveEnvFile():{0}", e.Message));
+        ret = false;
       }
       finally {
         if (sw != null) {
