@@ -1178,8 +1178,8 @@ namespace OCWinner2012 {
           return -1;
         }
 
-        double netver = AtoD(rstr);
-        double myver = AtoD(GVal_VersionInfo);
+        double netver = Convert.ToDouble(rstr, CultureInfo.InvariantCulture);
+        double myver = Convert.ToDouble(GVal_VersionInfo, CultureInfo.InvariantCulture);
 
         if (netver <= myver) {
           return 0;
@@ -1513,8 +1513,8 @@ namespace OCWinner2012 {
       bool ret = true;
 
       try {
-        double dCurrVer = AtoD(sCurrVer);
-        double dTargetVer = AtoD(sTargetVer);
+        double dCurrVer = Convert.ToDouble(sCurrVer, CultureInfo.InvariantCulture);
+        double dTargetVer = Convert.ToDouble(sTargetVer, CultureInfo.InvariantCulture);
         if (dCurrVer == 0 || dTargetVer == 0) {
           ret = false;
         }
