@@ -667,7 +667,7 @@ namespace OCWinner2012 {
         }
       }
       catch (System.Exception e) {
-        WriteLog(String.Format("GetMACAddress():{0}", e.Message));
+        WriteLog(String.Format("GetMACAddress()", e.Message));
       }
       finally {
         adapters = null;
