@@ -6,7 +6,7 @@ using OCW = OCWinner2012.OCWinner2012;
 
 namespace OCWinner2012.Tests
 {
-    /// <summary>Jobs 7, 8 and 15: recording rounds through the main form's own controls.</summary>
+    /// <summary>Recording rounds through the main form's own controls.</summary>
     public class JudgmentTests
     {
         internal static void PlayRound(OCWinnerForm form, decimal balance, int bg = 0, int fg = 0, int great = 0)

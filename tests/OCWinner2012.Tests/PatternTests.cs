@@ -6,7 +6,7 @@ using OCW = OCWinner2012.OCWinner2012;
 
 namespace OCWinner2012.Tests
 {
-    /// <summary>Jobs 13 and 14: selecting a strategy pattern and the pattern editor.</summary>
+    /// <summary>Selecting a strategy pattern and the pattern editor.</summary>
     public class PatternTests
     {
         /// <summary>A pattern file written in the program's own .sp format.</summary>

@@ -7,7 +7,7 @@ using OCW = OCWinner2012.OCWinner2012;
 
 namespace OCWinner2012.Tests
 {
-    /// <summary>Jobs 2 to 5: the licence check, the re-checks, update and advert, against the stand-in servers.</summary>
+    /// <summary>The licence check, the re-checks, update and advert, against the stand-in servers.</summary>
     public class ServerTests
     {
         [Fact]

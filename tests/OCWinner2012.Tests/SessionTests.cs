@@ -10,7 +10,7 @@ using OCW = OCWinner2012.OCWinner2012;
 
 namespace OCWinner2012.Tests
 {
-    /// <summary>Jobs 9 to 12, 16 and 17: save, load, reset, undo, help and close on the main form.</summary>
+    /// <summary>Save, load, reset, undo, help and close on the main form.</summary>
     public class SessionTests
     {
         static readonly string[] Results = { "textBox_PayoutRate_Curr", "textBox_PayoutRate_Total", "textBox_PayoutRate_Best",
