@@ -493,8 +493,6 @@ namespace OCWinner2012 {
       byte[] b = new byte[1024];
 
       try {
-        string charSetStr = "iso-8859-1";
-        Encoding encode = System.Text.Encoding.GetEncoding(charSetStr);
         PostData = System.Text.Encoding.ASCII.GetBytes(DownloadURL);
 
         HttpWebRequest req = (HttpWebRequest)HttpWebRequest.Create(DownloadURL);
@@ -993,8 +991,7 @@ namespace OCWinner2012 {
           return null;
         }
 
-        bool ret = ChkVersion(GVal_VersionInfo, jd.DataVersion);
-        if (ret == false) {
+        if (!ChkVersion(GVal_VersionInfo, jd.DataVersion)) {
           System.Windows.Forms.MessageBox.Show("This version cannot be supported.", CNST_MSGBOX_TTL,
           MessageBoxButtons.OK,
           MessageBoxIcon.Exclamation);
@@ -1438,8 +1435,7 @@ namespace OCWinner2012 {
         }
 
         // updater
-        int iret = UpdateOCWinnerEXE();
-        if (iret != 0) {
+        if (UpdateOCWinnerEXE() != 0) {
           Process.Start(CNST_OCWINNER2012_FNAME);
           return;
         }
@@ -1747,7 +1743,6 @@ namespace OCWinner2012 {
       StreamWriter sw = null;
 
       try {
-        string tmp = Directory.GetCurrentDirectory();
         fs = new FileStream("OCWinner2012.env",
           FileMode.Create, FileAccess.Write);
 

@@ -1385,7 +1385,7 @@ namespace OCWinner2012
         {
             try
             {
-                numericUpDown_LINE.Value = (decimal)GVal_JudgData.Line;
+                numericUpDown_LINE.Value = GVal_JudgData.Line;
                 numericUpDown_BET.Value = (decimal)Math.Round(GVal_JudgData.Bet, 2);
                 // Setting a counter to the value it already holds raises no ValueChanged. When all
                 // three are 0, the totals are refreshed directly; otherwise zeroing them triggers
@@ -2245,8 +2245,7 @@ namespace OCWinner2012
                 // The per-round rate uses the previous balance and this round's bet. The total
                 // rate uses the start amount and the accumulated bet.
                 GVal_Payout_Rate_Curr = CalcPayoutRates(GVal_RestDollar_Prev, GVal_RestDollar_Curr, (decimal)roundBet);
-                decimal startDollar = numericUpDown_StartDoll.Value;
-                GVal_Payout_Rate_Total = CalcPayoutRates(startDollar, GVal_RestDollar_Curr, GVal_TotalBetDollar);
+                GVal_Payout_Rate_Total = CalcPayoutRates(numericUpDown_StartDoll.Value, GVal_RestDollar_Curr, GVal_TotalBetDollar);
                 // Best only rises here. Undo and reset recompute it.
                 if (GVal_Payout_Rate_Best < GVal_Payout_Rate_Curr)
                 {
@@ -2268,7 +2267,7 @@ namespace OCWinner2012
                 {
                     // Spins per hit, e.g. 120 spins and 4 hits give 30.0. A value of 0 means no
                     // hit yet.
-                    double average = (double)GVal_SPIN_Total_All / (double)hitTotal;
+                    double average = (double)GVal_SPIN_Total_All / hitTotal;
                     GVal_HIT_Average = Math.Round(average, 1);
                 }
                 else
@@ -3165,7 +3164,7 @@ namespace OCWinner2012
             {
                 if (SVal_LastSetLED_JudgeCode == 0)
                 {
-                    if ((object)pictureBox_JDGLED01.BackgroundImage == (object)SVal_LEDImage_GRN)
+                    if (pictureBox_JDGLED01.BackgroundImage == SVal_LEDImage_GRN)
                     {
                         pictureBox_JDGLED01.BackgroundImage = SVal_LEDImage_NML;
                         textBox_JDGComment.BackColor = Color.AntiqueWhite;
@@ -3178,7 +3177,7 @@ namespace OCWinner2012
                 }
                 if (SVal_LastSetLED_JudgeCode == 6)
                 {
-                    if ((object)pictureBox_JDGLED05.BackgroundImage == (object)SVal_LEDImage_RED)
+                    if (pictureBox_JDGLED05.BackgroundImage == SVal_LEDImage_RED)
                     {
                         pictureBox_JDGLED05.BackgroundImage = SVal_LEDImage_NML;
                         textBox_JDGComment.BackColor = Color.AntiqueWhite;
@@ -3686,7 +3685,7 @@ namespace OCWinner2012
                 PrizePerHIT_List.RemoveAt(last);
                 JudgCode_List.RemoveAt(last);
                 last--;
-                numericUpDown_LINE.Value = (decimal)BetLine_List[last];
+                numericUpDown_LINE.Value = BetLine_List[last];
                 numericUpDown_BET.Value = (decimal)Math.Round(BetMoney_List[last], 2);
                 Set_BaseInfo_TOTALBET();
                 SetSpinMode(AutoMode_List[last] == 1);
@@ -3793,9 +3792,9 @@ namespace OCWinner2012
                 // A pattern switch mid-session keeps the current settings.
                 if (PayoutRatesDateTime_List.Count == 0)
                 {
-                    numericUpDown_LINE.Value = (decimal)GVal_JudgData.Line;
+                    numericUpDown_LINE.Value = GVal_JudgData.Line;
                     numericUpDown_BET.Value = (decimal)Math.Round(GVal_JudgData.Bet, 2);
-                    numericUpDown_SPIN.Value = (decimal)GVal_JudgData.Spin;
+                    numericUpDown_SPIN.Value = GVal_JudgData.Spin;
                     if (GVal_JudgData.AutoSpinChange == 1 || GVal_JudgData.AutoSpinChange == 3)
                     {
                         SetSpinMode(true);
