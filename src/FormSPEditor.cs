@@ -367,9 +367,9 @@ namespace OCWinner2012
                 textBox_SPE_Title.Text = jdc.SPTitle;
             textBox_SPE_Comment.Text= jdc.SPComment;
 
-                numericUpDown_SPE_Line.Value = (Decimal)jdc.Line;
+                numericUpDown_SPE_Line.Value = jdc.Line;
                 numericUpDown_SPE_Bet.Value = (Decimal)Math.Round(jdc.Bet, 2);
-                numericUpDown_SPE_Spin.Value = (Decimal)jdc.Spin;
+                numericUpDown_SPE_Spin.Value = jdc.Spin;
                 comboBox_SPE_SpinMode.SelectedIndex = jdc.AutoSpinChange;
                 comboBox_SPE_BG.SelectedIndex = jdc.BonusGame;
                 textBox_SPE_BGToolTip.Text = jdc.BGToolTip;
@@ -378,27 +378,27 @@ namespace OCWinner2012
                 comboBox_SPE_Great.SelectedIndex = jdc.GreatPrizeGame;
                 textBox_SPE_GreatToolTip.Text = jdc.GreatPrizeToolTip;
 
-                numericUpDown_SPE_Border.Value = (Decimal)jdc.PORatesBorder;
-                numericUpDown_SPE_VeryPoor.Value = (Decimal)jdc.FirstPORatesLevel5;
-                numericUpDown_SPE_Poor.Value = (Decimal)jdc.FirstPORatesLevel4;
-                numericUpDown_SPE_Caution.Value = (Decimal)jdc.FirstPORatesLevel3;
-                numericUpDown_SPE_Good.Value = (Decimal)jdc.FirstPORatesLevel2;
-                numericUpDown_SPE_FirstNeedSpin.Value = (Decimal)jdc.FirstNeedSpin;
+                numericUpDown_SPE_Border.Value = jdc.PORatesBorder;
+                numericUpDown_SPE_VeryPoor.Value = jdc.FirstPORatesLevel5;
+                numericUpDown_SPE_Poor.Value = jdc.FirstPORatesLevel4;
+                numericUpDown_SPE_Caution.Value = jdc.FirstPORatesLevel3;
+                numericUpDown_SPE_Good.Value = jdc.FirstPORatesLevel2;
+                numericUpDown_SPE_FirstNeedSpin.Value = jdc.FirstNeedSpin;
 
-                numericUpDown_SPE_AM_Changer.Value = (Decimal)jdc.ChangeAutoManPORates;
+                numericUpDown_SPE_AM_Changer.Value = jdc.ChangeAutoManPORates;
 
-                numericUpDown_SPE_DownPrize.Value = (Decimal)jdc.DownNumForOverPrize;
-                numericUpDown_SPE_DownBorderPast1.Value = (Decimal)jdc.ShortAveCntForOverBorder;
-                numericUpDown_SPE_DownBorderPast2.Value = (Decimal)jdc.MiddleAveCntForOverBorder;
-                numericUpDown_SPE_DownBorderPast3.Value = (Decimal)jdc.LongAveCntForOverBorder;
-                numericUpDown_SPE_BestAndAveRatio.Value = (Decimal)jdc.PersecOfBestPORates;
-                numericUpDown_SPE_DownAreaCont.Value = (Decimal)jdc.FallsContinuously;
-                numericUpDown_SPE_HitAveLimit.Value = (Decimal)jdc.HitAverageLimit;
-                numericUpDown_SPE_StopMsgCounter.Value = (Decimal)jdc.StopMsgCounter;
+                numericUpDown_SPE_DownPrize.Value = jdc.DownNumForOverPrize;
+                numericUpDown_SPE_DownBorderPast1.Value = jdc.ShortAveCntForOverBorder;
+                numericUpDown_SPE_DownBorderPast2.Value = jdc.MiddleAveCntForOverBorder;
+                numericUpDown_SPE_DownBorderPast3.Value = jdc.LongAveCntForOverBorder;
+                numericUpDown_SPE_BestAndAveRatio.Value = jdc.PersecOfBestPORates;
+                numericUpDown_SPE_DownAreaCont.Value = jdc.FallsContinuously;
+                numericUpDown_SPE_HitAveLimit.Value = jdc.HitAverageLimit;
+                numericUpDown_SPE_StopMsgCounter.Value = jdc.StopMsgCounter;
 
-                numericUpDown_SPE_GoseUpArea.Value = (Decimal)jdc.GoseUPContinuously;
-                numericUpDown_SPE_RiseStopCounter.Value = (Decimal)jdc.QuitWhileAheadRank;
-                numericUpDown_SPE_RiseStopPrize.Value = (Decimal)jdc.QuitWhileAheadPrize;
+                numericUpDown_SPE_GoseUpArea.Value = jdc.GoseUPContinuously;
+                numericUpDown_SPE_RiseStopCounter.Value = jdc.QuitWhileAheadRank;
+                numericUpDown_SPE_RiseStopPrize.Value = jdc.QuitWhileAheadPrize;
 
                 textBox_SPE_ReadPassword.Text = jdc.ReadPassword;
                 textBox_SPE_ReadPassConfirm.Text = jdc.ReadPassword;
@@ -534,8 +534,7 @@ namespace OCWinner2012
                 DecryptData = OCWinner2012.LoadFromBinaryFile(fileName);
 
                 /* Decrypt は、ファイルをキーで複合化して ByteArray を Object に戻して返す */
-                object loadobj = OCWinner2012.GetDecryptData(DecryptData, OCWinner2012.CNST_DES_KEY);
-                tjdc = (OCWinner2012.JudgmentDataClass)loadobj;
+                tjdc = (OCWinner2012.JudgmentDataClass)OCWinner2012.GetDecryptData(DecryptData, OCWinner2012.CNST_DES_KEY);
                 if (tjdc.MagicKey != "MagicKey1234")
                 {
                     OCWinner2012.WriteLog(String.Format("{0} ==> MagicKey fail !!", fileName));
@@ -768,8 +767,7 @@ namespace OCWinner2012
         {
             try
             {
-                Keys keyValue = e.KeyData;
-                switch (keyValue)
+                switch (e.KeyData)
                 {
                     case Keys.F1:   /* ヘルプファイルを開く */
                         OCWinner2012.DisplayHelpFile();
