@@ -9,7 +9,7 @@ namespace OCWinner2012
         /// <summary>
         /// Only one logo exists at a time. Null means none is open.
         /// </summary>
-        static FormLogo formAdv;
+        static FormLogo splashForm;
 
         #region Constructor(생성자)
         public FormLogo()
@@ -32,12 +32,12 @@ namespace OCWinner2012
             try
             {
                 // Reuses the shown instance so repeated calls never stack windows.
-                if (formAdv == null)
+                if (splashForm == null)
                 {
-                    formAdv = new FormLogo();
+                    splashForm = new FormLogo();
                 }
 
-                formAdv.Show();
+                splashForm.Show();
                 // Pumps pending messages so the logo paints now. Loading runs on this thread
                 // before any message loop, so without it the window would stay blank.
                 System.Windows.Forms.Application.DoEvents();
@@ -55,20 +55,20 @@ namespace OCWinner2012
         {
             try
             {
-                if (formAdv != null)
+                if (splashForm != null)
                 {
                     // Any UseEdition other than 0, 1 or 2 keeps the loading image.
                     if (OCWinner2012.GVal_AppKeyData.UseEdition == 0)
                     {
-                        formAdv.BackgroundImage = global::OCWinner2012.Properties.Resources.OCW2012_Logo_TE;
+                        splashForm.BackgroundImage = global::OCWinner2012.Properties.Resources.OCW2012_Logo_TE;
                     }
                     else if (OCWinner2012.GVal_AppKeyData.UseEdition == 1)
                     {
-                        formAdv.BackgroundImage = global::OCWinner2012.Properties.Resources.OCW2012_Logo_SE;
+                        splashForm.BackgroundImage = global::OCWinner2012.Properties.Resources.OCW2012_Logo_SE;
                     }
                     else if (OCWinner2012.GVal_AppKeyData.UseEdition == 2)
                     {
-                        formAdv.BackgroundImage = global::OCWinner2012.Properties.Resources.OCW2012_Logo_PE;
+                        splashForm.BackgroundImage = global::OCWinner2012.Properties.Resources.OCW2012_Logo_PE;
                     }
                     System.Windows.Forms.Application.DoEvents();
                 }
@@ -86,12 +86,12 @@ namespace OCWinner2012
         {
             try
             {
-                if (formAdv != null)
+                if (splashForm != null)
                 {
-                    formAdv.Close();
+                    splashForm.Close();
                     // A closed modeless form is disposed, so the field is cleared to let a later
                     // ShowSplashWindow build a new one.
-                    formAdv = null;
+                    splashForm = null;
                 }
             }
             catch (Exception e)
